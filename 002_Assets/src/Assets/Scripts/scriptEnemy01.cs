@@ -1,0 +1,112 @@
+using UnityEngine;
+
+[System.Serializable]
+public class scriptEnemy01 : MonoBehaviour   
+{
+	
+	public GameObject deathParticle;
+	public GameObject DeathPrefabLeft;
+	public GameObject DeathPrefabRight;
+	
+	public object Position;
+	public object Rotation;
+	
+	
+	public float enemySpeed01 = 1;
+
+
+	public GameObject scoreText;
+	public GameObject bonusText;
+	public int scoreValue = 10;
+	public int bonusValue;
+
+	public bool quitting;
+
+
+
+	void  Start (){
+
+}
+
+	void  Update (){
+
+		transform.LookAt(new Vector3(0, 2, 0));
+		
+		rigidbody.velocity  = transform.forward  * enemySpeed01;
+		
+		Position = transform.position;
+		Rotation = transform.rotation;
+		
+
+
+}
+
+	
+	void  OnApplicationQuit (){
+		
+		quitting = true;
+		
+	}
+	
+
+	
+	void  OnDestroy (){
+
+
+		var trueValue  = true;
+
+		
+		if (quitting)
+			return;
+		
+
+		if (scriptEnemy.GameOver == trueValue)
+			return;
+		
+		ColourFade.FadeColour = 1;
+
+
+		if (deathParticle)
+		Instantiate(deathParticle, (Vector3)Position, (Quaternion)Rotation);
+
+
+		Instantiate(DeathPrefabLeft, (Vector3)Position, (Quaternion)Rotation);
+		Instantiate(DeathPrefabRight, (Vector3)Position, (Quaternion)Rotation);
+		
+		
+		var spawnedText  = (Instantiate(scoreText)) as GameObject ;
+
+		spawnedText.transform.position = (Vector3)Position;
+		
+		var textComponent  = spawnedText.GetComponent(typeof(TextMesh))  as TextMesh;
+		
+		var scoreValueString  = scoreValue.ToString() ;
+		
+		textComponent.text = "+" + scoreValueString;
+		
+		
+		
+		scriptScore.ScoreShown += scoreValue;
+		
+		
+		if (scriptEnemy.Bonus > 1){
+			
+			var spawnedBonus  = (Instantiate(bonusText)) as GameObject ;
+			
+			spawnedBonus.transform.position = (Vector3)Position;
+			
+			var textComponentBonus  = spawnedBonus.GetComponent(typeof(TextMesh))  as TextMesh;
+			
+			bonusValue = scriptEnemy.Bonus - 1;
+			
+			var bonusValueString  = bonusValue.ToString() ;
+			
+			textComponentBonus.text = "+" + bonusValueString;
+			
+			scriptScore.ScoreShown += bonusValue;
+			
+			
+		}
+	}
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class scriptLaserRed : MonoBehaviour   
+{
+
+
+	public GameObject laserEffect;
+	public AudioClip lasermiss;
+
+}
