@@ -22,7 +22,19 @@ public class scriptLaser : MonoBehaviour
 
 
 	
+	void  Update (){
+
+		if ((scriptPlayer.LeftKeyUp || scriptPlayer.RightKeyUp) && scriptEnemy.WillCollideWithEnemy)
+			StartCoroutine(ZoomCamera());
+		scriptPlayer.LeftKeyUp = false;
+		scriptPlayer.RightKeyUp = false;
+	}
+
 	IEnumerator  ZoomCamera (){
+
+		fireLaser = true;
+		GameObject laserShot = (GameObject)Instantiate(laser, transform.position, transform.rotation);
+		audio.PlayOneShot(explosion);
 
 		Camera.main.orthographicSize = 6.9f;
 
@@ -42,6 +54,8 @@ public class scriptLaser : MonoBehaviour
 		yield return new WaitForSeconds  (0.05f);
 		
 		Camera.main.orthographicSize = 7;
+		Destroy(laserShot);
+		fireLaser = false;
 		
 		
 		
