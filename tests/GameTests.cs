@@ -58,6 +58,8 @@ public class GameTests : Play
 		string screen = Run(Enter + "\nwait 105\nhold LeftArrow 25\nshow");
 		Assert.DoesNotContain("Laser(Clone)", screen);
 		Assert.Contains("object Enemy01(Clone)", screen);
+		Assert.Contains("text Score: 0", screen);
+		Assert.Contains("text WaveText: wave 1", screen);
 	}
 
 	[Fact]
