@@ -23,9 +23,8 @@ public class ScreensTests : Play
 	[Fact]
 	public void GameOverStoresTheScoreWaveAndNewBest()
 	{
-		Run(Enter);
-		scriptScore.ScoreShown = 40;
-		Run("wait 320\nwait 1");
+		Finish(40);
+		Run("wait 1");
 		Assert.Equal(40, PlayerPrefs.GetInt("CScore"));
 		Assert.Equal(1, PlayerPrefs.GetInt("CWave"));
 		Assert.Equal(40, PlayerPrefs.GetInt("Score1"));
@@ -46,6 +45,13 @@ public class ScreensTests : Play
 		Assert.Contains("scene Game", Run("press UpArrow"));
 	}
 
+	string Finish(int score)
+	{
+		Run(Enter);
+		scriptScore.ScoreShown = score;
+		return Run("wait 320\nshow");
+	}
+
 	void Table()
 	{
 		for (int i = 0; i < 100; i++)
@@ -60,9 +66,7 @@ public class ScreensTests : Play
 	public void AScoreIsInsertedInOrderAndTheHundredthPlaceDropsOff()
 	{
 		Table();
-		Run(Enter);
-		scriptScore.ScoreShown = 9505;
-		Assert.Contains("label 51\nbox", Run("wait 320\nshow"));
+		Assert.Contains("label 51\nbox", Finish(9505));
 		Run("hold Backspace 10\ntype Zed\npress Return");
 		Assert.Equal(9510, PlayerPrefs.GetInt("HScore49"));
 		Assert.Equal("Zed", PlayerPrefs.GetString("HScoreName50"));
@@ -75,9 +79,7 @@ public class ScreensTests : Play
 	public void AScoreBelowAFullTableRanksPastTheHundredAndIsNotFiled()
 	{
 		Table();
-		Run(Enter);
-		scriptScore.ScoreShown = 5;
-		Assert.Contains("label 100+\nbox", Run("wait 320\nshow"));
+		Assert.Contains("label 100+\nbox", Finish(5));
 		Run("hold Backspace 10\ntype Zed\npress Return");
 		Assert.Equal("P100", PlayerPrefs.GetString("HScoreName99"));
 	}

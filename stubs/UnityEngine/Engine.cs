@@ -20,7 +20,6 @@ namespace UnityEngine
 		internal static int frame, levelToLoad = -1;
 		static readonly List<GameObject> doomed = new List<GameObject>();
 		static readonly List<Routine> routines = new List<Routine>();
-		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
 		class Routine
@@ -201,20 +200,14 @@ namespace UnityEngine
 			Scene.Clear();
 			routines.Clear();
 			doomed.Clear();
-			touching.Clear();
+			Physics.touching.Clear();
+			Drawn.Clear();
 			GUI.focusedControl = null;
 			LevelName = Levels[index].name;
 			Console.WriteLine("scene " + LevelName);
 			Levels[index].build();
 			Awaken();
 			foreach (MonoBehaviour b in Behaviours()) Send(b, "OnLevelWasLoaded", index);
-		}
-
-		internal static HashSet<(Collider, Collider)> Touching(HashSet<(Collider, Collider)> now)
-		{
-			HashSet<(Collider, Collider)> before = touching;
-			touching = now;
-			return before;
 		}
 	}
 
@@ -232,6 +225,8 @@ namespace UnityEngine
 
 	public static class Physics
 	{
+		internal static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
 		// Velocities move their objects, then trigger enter and exit go to the scripts of both objects. An object
 		// destroyed while inside gets no exit, as in Unity.
 		internal static void Step()
@@ -243,7 +238,8 @@ namespace UnityEngine
 			for (int i = 0; i < colliders.Count; i++)
 				for (int j = i + 1; j < colliders.Count; j++)
 					if (Overlap(colliders[i], colliders[j])) now.Add((colliders[i], colliders[j]));
-			HashSet<(Collider, Collider)> before = Engine.Touching(now);
+			HashSet<(Collider, Collider)> before = touching;
+			touching = now;
 			foreach ((Collider a, Collider b) in now.Where(p => !before.Contains(p)))
 			{
 				Engine.SendToObject(a.gameObject, "OnTriggerEnter", b);
