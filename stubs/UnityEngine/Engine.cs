@@ -29,7 +29,7 @@ namespace UnityEngine
 			public double wake;
 		}
 
-		internal static double Now => frame * (double)Time.deltaTime;
+		internal static double Now => frame * 0.02;  // Time.deltaTime a frame, without the float's drift
 
 		// A new start of the player: fresh state, PlayerPrefs read from the file, level 0 loaded.
 		public static void Start()
