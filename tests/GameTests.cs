@@ -130,8 +130,40 @@ public class GameTests : Play
 		Assert.True(spawner.WavePickup02);
 		spawner.Wave10Final = true;
 		spawner.WaveTransitions();
-		Assert.True(spawner.Wave11 || spawner.Wave12 || spawner.Wave13);
 		Assert.Equal(5, scriptWave.WaveNumber);
+		List<int> drawn = new List<int> { spawner.LastRandomWave };
+		for (int i = 0; i < 40; i++)
+		{
+			spawner.SelectRandomWave = true;
+			spawner.WaveTransitions();
+			drawn.Add(spawner.LastRandomWave);
+		}
+		Assert.Equal(new[] { 11, 12, 13, 14, 15 }, drawn.Distinct().OrderBy(wave => wave));
+		Assert.All(drawn.Zip(drawn.Skip(1)), pair => Assert.NotEqual(pair.First, pair.Second));
+	}
+
+	[Fact]
+	public void ARandomWaveEndsAfterItsCountAndSpawnsItAgainWhenChosenAgain()
+	{
+		Run(Enter);
+		scriptSpawns spawner = Engine.Scene.Single(o => o.name == "Spawner").GetComponent<scriptSpawns>();
+		spawner.Wave01 = false;
+		spawner.WaveRandom = true;
+		spawner.Wave12Limit = 2;
+		spawner.Wave12enemies = new[] { Scenes.Prefabs["Enemy01"] };
+		spawner.RandomWaveSelector = 12;
+		spawner.WaveTransitions();
+		Run("wait 250");
+		Assert.True(spawner.Wave12End);
+		foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Enemy"))
+			UnityEngine.Object.Destroy(enemy);
+		Run("wait 2");
+		Assert.True(spawner.Wave12Final);
+		Assert.Equal(3, scriptWave.WaveNumber);
+		spawner.RandomWaveSelector = 12;
+		spawner.WaveTransitions();
+		Run("wait 1");
+		Assert.False(spawner.Wave12End);
 	}
 
 	[Fact]

@@ -953,7 +953,6 @@ public class scriptSpawns : MonoBehaviour
 					GameObject previousSpawn = previous;
 					if (chosen != previousSpawn)
 					{
-						Wave11Counter = 0;
 						Wave11Counter++;
 						Wave11enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
 						TimeUntilSpawn = CurrentTime + Wave11TimeUntilSpawn;
@@ -1007,7 +1006,6 @@ public class scriptSpawns : MonoBehaviour
 					GameObject previousSpawn = previous;
 					if (chosen != previousSpawn)
 					{
-						Wave12Counter = 0;
 						Wave12Counter++;
 						Wave12enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
 						TimeUntilSpawn = CurrentTime + Wave12TimeUntilSpawn;
@@ -1061,7 +1059,6 @@ public class scriptSpawns : MonoBehaviour
 					GameObject previousSpawn = previous;
 					if (chosen != previousSpawn)
 					{
-						Wave13Counter = 0;
 						Wave13Counter++;
 						Wave13enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
 						TimeUntilSpawn = CurrentTime + Wave13TimeUntilSpawn;
@@ -1115,7 +1112,6 @@ public class scriptSpawns : MonoBehaviour
 					GameObject previousSpawn = previous;
 					if (chosen != previousSpawn)
 					{
-						Wave14Counter = 0;
 						Wave14Counter++;
 						Wave14enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
 						TimeUntilSpawn = CurrentTime + Wave14TimeUntilSpawn;
@@ -1169,7 +1165,6 @@ public class scriptSpawns : MonoBehaviour
 					GameObject previousSpawn = previous;
 					if (chosen != previousSpawn)
 					{
-						Wave15Counter = 0;
 						Wave15Counter++;
 						Wave15enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
 						TimeUntilSpawn = CurrentTime + Wave15TimeUntilSpawn;
@@ -1285,7 +1280,7 @@ public class scriptSpawns : MonoBehaviour
 		if (WaveRandom && true && SelectRandomWave)
 		{
 			SelectRandomWave = false;
-			RandomWaveSelector = Random.Range(11, 14);
+			RandomWaveSelector = Random.Range(11, 16);
 			if (RandomWaveSelector == LastRandomWave)
 			{
 				RandomWaveSelector = 0;
@@ -1303,6 +1298,7 @@ public class scriptSpawns : MonoBehaviour
 			audio.PlayOneShot(WaveSound);
 			Wave11End = false;
 			Wave11Final = false;
+			Wave11Counter = 0;
 			LastRandomWave = 11;
 			Wave11TimeUntilSpawn -= 0.01f;
 			Wave12TimeUntilSpawn -= 0.01f;
@@ -1320,6 +1316,7 @@ public class scriptSpawns : MonoBehaviour
 			audio.PlayOneShot(WaveSound);
 			Wave12End = false;
 			Wave12Final = false;
+			Wave12Counter = 0;
 			LastRandomWave = 12;
 			Wave11TimeUntilSpawn -= 0.01f;
 			Wave12TimeUntilSpawn -= 0.01f;
@@ -1337,6 +1334,7 @@ public class scriptSpawns : MonoBehaviour
 			audio.PlayOneShot(WaveSound);
 			Wave13End = false;
 			Wave13Final = false;
+			Wave13Counter = 0;
 			LastRandomWave = 13;
 			Wave11TimeUntilSpawn -= 0.01f;
 			Wave12TimeUntilSpawn -= 0.01f;
@@ -1354,6 +1352,7 @@ public class scriptSpawns : MonoBehaviour
 			audio.PlayOneShot(WaveSound);
 			Wave14End = false;
 			Wave14Final = false;
+			Wave14Counter = 0;
 			LastRandomWave = 14;
 			Wave11TimeUntilSpawn -= 0.01f;
 			Wave12TimeUntilSpawn -= 0.01f;
@@ -1371,6 +1370,7 @@ public class scriptSpawns : MonoBehaviour
 			audio.PlayOneShot(WaveSound);
 			Wave15End = false;
 			Wave15Final = false;
+			Wave15Counter = 0;
 			LastRandomWave = 15;
 			Wave11TimeUntilSpawn -= 0.01f;
 			Wave12TimeUntilSpawn -= 0.01f;
