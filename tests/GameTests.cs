@@ -29,6 +29,8 @@ public class GameTests : Play
 		return Math.Sqrt(Math.Pow(double.Parse(m.Groups[1].Value), 2) + Math.Pow(double.Parse(m.Groups[2].Value), 2));
 	}
 
+	static scriptSpawns Spawner() => Engine.Scene.Single(o => o.name == "Spawner").GetComponent<scriptSpawns>();
+
 	[Fact]
 	public void ArrowsAndTouchesTurnTheShipFasterTheLongerTheyAreHeld()
 	{
@@ -100,7 +102,7 @@ public class GameTests : Play
 	public void ASpawnPointIsNeverUsedTwiceInARow()
 	{
 		Run(InLine + "\npress RightArrow");
-		scriptSpawns spawner = Engine.Scene.Single(o => o.name == "Spawner").GetComponent<scriptSpawns>();
+		scriptSpawns spawner = Spawner();
 		List<GameObject> used = new List<GameObject>();
 		GameObject last = null;
 		for (int frame = 0; frame < 500; frame++, Run("wait 1"))
@@ -117,7 +119,7 @@ public class GameTests : Play
 	public void PickupWavesFollowWavesFourAndSevenAndRandomWavesFollowWaveTen()
 	{
 		Run(Enter);
-		scriptSpawns spawner = Engine.Scene.Single(o => o.name == "Spawner").GetComponent<scriptSpawns>();
+		scriptSpawns spawner = Spawner();
 		spawner.Wave04Final = true;
 		spawner.WaveTransitions();
 		Assert.True(spawner.WavePickup01);
@@ -146,7 +148,7 @@ public class GameTests : Play
 	public void ARandomWaveEndsAfterItsCountAndSpawnsItAgainWhenChosenAgain()
 	{
 		Run(Enter);
-		scriptSpawns spawner = Engine.Scene.Single(o => o.name == "Spawner").GetComponent<scriptSpawns>();
+		scriptSpawns spawner = Spawner();
 		spawner.Wave01 = false;
 		spawner.WaveRandom = true;
 		spawner.Wave12Limit = 2;
