@@ -8,18 +8,14 @@ public class playerHideShow : UnityEngine.MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		bool game_over = true;
-		
-		if (scriptEnemy.GameOver == game_over)
+		if (scriptEnemy.GameOver)
 		{
-			UnityEngine.GameObject gameObj = this.gameObject;
-			gameObj.renderer.enabled = false;
+			this.gameObject.renderer.enabled = false;
 		}
 		
 		if (!scriptEnemy.GameOver)
 		{
-			UnityEngine.GameObject gameObj = this.gameObject;
-			gameObj.renderer.enabled = true;
+			this.gameObject.renderer.enabled = true;
 		}
 		
 	}

@@ -47,14 +47,13 @@ public class scriptEnemy02 : MonoBehaviour
 	void  OnDestroy (){
 		
 		
-		var trueValue  = true;
 		
 		
 		if (quitting)
 			return;
 		
 		
-		if (scriptEnemy.GameOver == trueValue)
+		if (scriptEnemy.GameOver)
 			return;
 
 

@@ -74,14 +74,13 @@ public class scriptEnemy03 : MonoBehaviour
 	void  OnDestroy (){
 		
 		
-		var trueValue  = true;
 		
 		
 		if (quitting)
 			return;
 		
 		
-		if (scriptEnemy.GameOver == trueValue)
+		if (scriptEnemy.GameOver)
 			return;
 
 		ColourFade.FadeColour = 3;

@@ -51,14 +51,13 @@ public class scriptEnemy04 : MonoBehaviour
 	void  OnDestroy (){
 		
 		
-		var trueValue  = true;
 		
 		
 		if (quitting)
 			return;
 		
 		
-		if (scriptEnemy.GameOver == trueValue)
+		if (scriptEnemy.GameOver)
 			return;
 		
 

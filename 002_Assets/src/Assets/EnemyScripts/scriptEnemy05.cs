@@ -59,14 +59,13 @@ public class scriptEnemy05 : MonoBehaviour
 	void  OnDestroy (){
 		
 		
-		var trueValue  = true;
 		
 		
 		if (quitting)
 			return;
 		
 		
-		if (scriptEnemy.GameOver == trueValue)
+		if (scriptEnemy.GameOver)
 			return;
 		
 		ColourFade.FadeColour = 5;

@@ -41,12 +41,9 @@ public class scriptBullet : MonoBehaviour
 
 	void OnDestroy()
 	{
-		bool gO;
-		gO = true;
-
 		if (quitting == true) return;
 
-		if (scriptEnemy.GameOver == gO) return;
+		if (scriptEnemy.GameOver) return;
 
 		scriptEnemy.Bonus++;
 

@@ -59,9 +59,8 @@ public class scriptEnemy : MonoBehaviour
 	
 	void  OnTriggerEnter ( Collider collision  ){
 
-		var trueValue = true;
 	
-		if (collision.gameObject.tag == "Laser" && scriptLaser.fireLaser == trueValue){
+		if (collision.gameObject.tag == "Laser" && scriptLaser.fireLaser){
 
 			Destroy(this.gameObject);
 
@@ -72,7 +71,7 @@ public class scriptEnemy : MonoBehaviour
 		}
 
 
-		if (collision.gameObject.tag == "Player" && deadOnce == trueValue){
+		if (collision.gameObject.tag == "Player" && deadOnce){
 			
 			deadOnce = false;
 			GameOver = true;

@@ -53,14 +53,13 @@ public class scriptEnemy01 : MonoBehaviour
 	void  OnDestroy (){
 
 
-		var trueValue  = true;
 
 		
 		if (quitting)
 			return;
 		
 
-		if (scriptEnemy.GameOver == trueValue)
+		if (scriptEnemy.GameOver)
 			return;
 		
 		ColourFade.FadeColour = 1;
