@@ -232,7 +232,7 @@ public class scriptSpawns : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (Wave01Final && true)
+		if (Wave01Final)
 		{
 			WaveTransitions();
 		}
@@ -245,7 +245,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave01End && true)
+				if (!Wave01End)
 				{
 					FrontendShow = true;
 					prefab = Wave01enemies[Random.Range(0, 0)];
@@ -286,7 +286,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave01End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave01End && true && EnemiesOnScreen == 0)
+				if (Wave01End && EnemiesOnScreen == 0)
 				{
 					Wave01Final = true;
 					WaveTransitions();
@@ -297,7 +297,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave02End && true)
+				if (!Wave02End)
 				{
 					FrontendShow = false;
 					prefab = Wave02enemies[Random.Range(0, Wave02enemies.Length)];
@@ -339,7 +339,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave02End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave02End && true && EnemiesOnScreen == 0)
+				if (Wave02End && EnemiesOnScreen == 0)
 				{
 					Wave02Final = true;
 					WaveTransitions();
@@ -350,7 +350,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave03End && true)
+				if (!Wave03End)
 				{
 					prefab = Wave03enemies[Random.Range(0, Wave03enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -391,7 +391,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave03End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave03End && true && EnemiesOnScreen == 0)
+				if (Wave03End && EnemiesOnScreen == 0)
 				{
 					Wave03Final = true;
 					WaveTransitions();
@@ -402,7 +402,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave04End && true)
+				if (!Wave04End)
 				{
 					prefab = Wave04enemies[Random.Range(0, Wave04enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -443,7 +443,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave04End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave04End && true && EnemiesOnScreen == 0)
+				if (Wave04End && EnemiesOnScreen == 0)
 				{
 					Wave04Final = true;
 					WaveTransitions();
@@ -454,7 +454,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave05End && true)
+				if (!Wave05End)
 				{
 					prefab = Wave05enemies[Random.Range(0, Wave05enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -495,7 +495,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave05End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave05End && true && EnemiesOnScreen == 0)
+				if (Wave05End && EnemiesOnScreen == 0)
 				{
 					Wave05Final = true;
 					WaveTransitions();
@@ -506,7 +506,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave06End && true)
+				if (!Wave06End)
 				{
 					prefab = Wave06enemies[Random.Range(0, Wave06enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -547,7 +547,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave06End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave06End && true && EnemiesOnScreen == 0)
+				if (Wave06End && EnemiesOnScreen == 0)
 				{
 					Wave06Final = true;
 					WaveTransitions();
@@ -559,7 +559,7 @@ public class scriptSpawns : MonoBehaviour
 			print("BBB");
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!WavePickup01End && true)
+				if (!WavePickup01End)
 				{
 					print("CCC");
 					prefab = WavePickup01enemies[Random.Range(0, WavePickup01enemies.Length)];
@@ -601,7 +601,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				WavePickup01End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Pickup").Length;
-				if (WavePickup01End && true && EnemiesOnScreen == 0)
+				if (WavePickup01End && EnemiesOnScreen == 0)
 				{
 					WavePickup01Final = true;
 					WaveTransitions();
@@ -612,7 +612,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave07End && true)
+				if (!Wave07End)
 				{
 					prefab = Wave07enemies[Random.Range(0, Wave07enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -653,7 +653,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave07End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave07End && true && EnemiesOnScreen == 0)
+				if (Wave07End && EnemiesOnScreen == 0)
 				{
 					Wave07Final = true;
 					WaveTransitions();
@@ -664,7 +664,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave08End && true)
+				if (!Wave08End)
 				{
 					prefab = Wave08enemies[Random.Range(0, Wave08enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -705,7 +705,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave08End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave08End && true && EnemiesOnScreen == 0)
+				if (Wave08End && EnemiesOnScreen == 0)
 				{
 					Wave08Final = true;
 					WaveTransitions();
@@ -716,7 +716,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave09End && true)
+				if (!Wave09End)
 				{
 					prefab = Wave09enemies[Random.Range(0, Wave09enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -757,7 +757,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave09End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave09End && true && EnemiesOnScreen == 0)
+				if (Wave09End && EnemiesOnScreen == 0)
 				{
 					Wave09Final = true;
 					WaveTransitions();
@@ -768,7 +768,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave10End && true)
+				if (!Wave10End)
 				{
 					prefab = Wave10enemies[Random.Range(0, Wave10enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -809,7 +809,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave10End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave10End && true && EnemiesOnScreen == 0)
+				if (Wave10End && EnemiesOnScreen == 0)
 				{
 					Wave10Final = true;
 					WaveTransitions();
@@ -820,7 +820,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!WavePickup02End && true)
+				if (!WavePickup02End)
 				{
 					prefab = WavePickup02enemies[Random.Range(0, WavePickup02enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -861,7 +861,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				WavePickup02End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Pickup").Length;
-				if (WavePickup02End && true && EnemiesOnScreen == 0)
+				if (WavePickup02End && EnemiesOnScreen == 0)
 				{
 					WavePickup02Final = true;
 					WaveTransitions();
@@ -872,7 +872,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave11End && true)
+				if (!Wave11End)
 				{
 					prefab = Wave11enemies[Random.Range(0, Wave11enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -913,7 +913,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave11End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave11End && true && EnemiesOnScreen == 0)
+				if (Wave11End && EnemiesOnScreen == 0)
 				{
 					Wave11Final = true;
 					SelectRandomWave = true;
@@ -925,7 +925,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave11End && true)
+				if (!Wave11End)
 				{
 					prefab = Wave11enemies[Random.Range(0, Wave11enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -966,7 +966,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave11End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave11End && true && EnemiesOnScreen == 0)
+				if (Wave11End && EnemiesOnScreen == 0)
 				{
 					Wave11Final = true;
 					SelectRandomWave = true;
@@ -978,7 +978,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave12End && true)
+				if (!Wave12End)
 				{
 					prefab = Wave12enemies[Random.Range(0, Wave12enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -1019,7 +1019,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave12End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave12End && true && EnemiesOnScreen == 0)
+				if (Wave12End && EnemiesOnScreen == 0)
 				{
 					Wave12Final = true;
 					SelectRandomWave = true;
@@ -1031,7 +1031,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave13End && true)
+				if (!Wave13End)
 				{
 					prefab = Wave13enemies[Random.Range(0, Wave13enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -1072,7 +1072,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave13End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave13End && true && EnemiesOnScreen == 0)
+				if (Wave13End && EnemiesOnScreen == 0)
 				{
 					Wave13Final = true;
 					SelectRandomWave = true;
@@ -1084,7 +1084,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave14End && true)
+				if (!Wave14End)
 				{
 					prefab = Wave14enemies[Random.Range(0, Wave14enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -1125,7 +1125,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave14End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave14End && true && EnemiesOnScreen == 0)
+				if (Wave14End && EnemiesOnScreen == 0)
 				{
 					Wave14Final = true;
 					SelectRandomWave = true;
@@ -1137,7 +1137,7 @@ public class scriptSpawns : MonoBehaviour
 		{
 			if (!(CurrentTime < TimeUntilSpawn))
 			{
-				if (!Wave15End && true)
+				if (!Wave15End)
 				{
 					prefab = Wave15enemies[Random.Range(0, Wave15enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
@@ -1178,7 +1178,7 @@ public class scriptSpawns : MonoBehaviour
 			{
 				Wave15End = true;
 				EnemiesOnScreen = GameObject.FindGameObjectsWithTag("Enemy").Length;
-				if (Wave15End && true && EnemiesOnScreen == 0)
+				if (Wave15End && EnemiesOnScreen == 0)
 				{
 					Wave15Final = true;
 					SelectRandomWave = true;
@@ -1190,7 +1190,7 @@ public class scriptSpawns : MonoBehaviour
 
 	public virtual void WaveTransitions()
 	{
-		if (Wave01Final && true && !Wave02)
+		if (Wave01Final && !Wave02)
 		{
 			scriptEnemy.Bonus = 0;
 			Wave02 = true;
@@ -1198,7 +1198,7 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			WaveCounter.animation.Play("NewWave");
 		}
-		if (Wave02Final && true && !Wave03)
+		if (Wave02Final && !Wave03)
 		{
 			Wave03 = true;
 			scriptWave.WaveNumber = 2;
@@ -1206,7 +1206,7 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave03Final && true && !Wave04)
+		if (Wave03Final && !Wave04)
 		{
 			Wave04 = true;
 			scriptWave.WaveNumber = 3;
@@ -1214,12 +1214,12 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave04Final && true && !WavePickup01)
+		if (Wave04Final && !WavePickup01)
 		{
 			WavePickup01 = true;
 			print("AAA");
 		}
-		if (WavePickup01Final && true && !Wave05)
+		if (WavePickup01Final && !Wave05)
 		{
 			Wave05 = true;
 			scriptWave.WaveNumber = 4;
@@ -1227,7 +1227,7 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave05Final && true && !Wave06)
+		if (Wave05Final && !Wave06)
 		{
 			Wave06 = true;
 			scriptWave.WaveNumber = 5;
@@ -1235,7 +1235,7 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave06Final && true && !Wave07)
+		if (Wave06Final && !Wave07)
 		{
 			Wave07 = true;
 			scriptWave.WaveNumber = 6;
@@ -1243,12 +1243,12 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave07Final && true && !WavePickup02)
+		if (Wave07Final && !WavePickup02)
 		{
 			WavePickup02 = true;
 			print("AAA");
 		}
-		if (WavePickup02Final && true && !Wave08)
+		if (WavePickup02Final && !Wave08)
 		{
 			Wave08 = true;
 			scriptWave.WaveNumber = 7;
@@ -1256,7 +1256,7 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave08Final && true && !Wave09)
+		if (Wave08Final && !Wave09)
 		{
 			Wave09 = true;
 			scriptWave.WaveNumber = 8;
@@ -1264,7 +1264,7 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave09Final && true && !Wave10)
+		if (Wave09Final && !Wave10)
 		{
 			Wave10 = true;
 			scriptWave.WaveNumber = 9;
@@ -1272,12 +1272,12 @@ public class scriptSpawns : MonoBehaviour
 			UnityEngine.Object.Instantiate(particleEffect, new Vector3(0.19f, 7.5f, 1.3f), Quaternion.identity);
 			audio.PlayOneShot(WaveSound);
 		}
-		if (Wave10Final && true && !WaveRandom)
+		if (Wave10Final && !WaveRandom)
 		{
 			WaveRandom = true;
 			SelectRandomWave = true;
 		}
-		if (WaveRandom && true && SelectRandomWave)
+		if (WaveRandom && SelectRandomWave)
 		{
 			SelectRandomWave = false;
 			RandomWaveSelector = Random.Range(11, 16);
