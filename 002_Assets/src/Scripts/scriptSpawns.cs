@@ -250,28 +250,25 @@ public class scriptSpawns : MonoBehaviour
 					FrontendShow = true;
 					prefab = Wave01enemies[Random.Range(0, 0)];
 					spawnpoint = SpawnPlayButton;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (spawnpoint != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave01Counter++;
 						Wave01enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -302,29 +299,25 @@ public class scriptSpawns : MonoBehaviour
 					FrontendShow = false;
 					prefab = Wave02enemies[Random.Range(0, Wave02enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave02Counter++;
 						Wave02enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -354,29 +347,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave03enemies[Random.Range(0, Wave03enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave03Counter++;
 						Wave03enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -406,29 +395,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave04enemies[Random.Range(0, Wave04enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave04Counter++;
 						Wave04enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -458,29 +443,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave05enemies[Random.Range(0, Wave05enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave05Counter++;
 						Wave05enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -510,29 +491,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave06enemies[Random.Range(0, Wave06enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave06Counter++;
 						Wave06enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -564,29 +541,25 @@ public class scriptSpawns : MonoBehaviour
 					print("CCC");
 					prefab = WavePickup01enemies[Random.Range(0, WavePickup01enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						WavePickup01Counter++;
 						WavePickup01enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -616,29 +589,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave07enemies[Random.Range(0, Wave07enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave07Counter++;
 						Wave07enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -668,29 +637,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave08enemies[Random.Range(0, Wave08enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave08Counter++;
 						Wave08enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -720,29 +685,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave09enemies[Random.Range(0, Wave09enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave09Counter++;
 						Wave09enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -772,29 +733,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave10enemies[Random.Range(0, Wave10enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave10Counter++;
 						Wave10enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -824,29 +781,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = WavePickup02enemies[Random.Range(0, WavePickup02enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						WavePickup02Counter++;
 						WavePickup02enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -876,29 +829,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave11enemies[Random.Range(0, Wave11enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave11Counter++;
 						Wave11enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -929,29 +878,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave11enemies[Random.Range(0, Wave11enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave11Counter++;
 						Wave11enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -982,29 +927,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave12enemies[Random.Range(0, Wave12enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave12Counter++;
 						Wave12enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -1035,29 +976,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave13enemies[Random.Range(0, Wave13enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave13Counter++;
 						Wave13enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -1088,29 +1025,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave14enemies[Random.Range(0, Wave14enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave14Counter++;
 						Wave14enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
@@ -1141,29 +1074,25 @@ public class scriptSpawns : MonoBehaviour
 				{
 					prefab = Wave15enemies[Random.Range(0, Wave15enemies.Length)];
 					spawnpoint = spawns[Random.Range(0, spawns.Length)];
-					GameObject chosen = spawnpoint;
-					GameObject newest;
 					GameObject recent;
-					if (newest = spawnpointLast1)
+					if (spawnpointLast1)
 					{
-						recent = newest;
+						recent = spawnpointLast1;
 					}
 					else
 					{
 						recent = spawnpointLast2;
 					}
-					GameObject recentFound = recent;
 					GameObject previous;
-					if (recentFound)
+					if (recent)
 					{
-						previous = recentFound;
+						previous = recent;
 					}
 					else
 					{
 						previous = spawnpointLast3;
 					}
-					GameObject previousSpawn = previous;
-					if (chosen != previousSpawn)
+					if (spawnpoint != previous)
 					{
 						Wave15Counter++;
 						Wave15enemy = (GameObject)UnityEngine.Object.Instantiate(prefab, spawnpoint.transform.position, spawnpoint.transform.rotation);
