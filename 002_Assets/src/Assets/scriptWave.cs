@@ -15,7 +15,7 @@ public class scriptWave : UnityEngine.MonoBehaviour
 		
 
 		UnityEngine.TextMesh textObj = (UnityEngine.TextMesh) this.GetComponent(typeof(UnityEngine.TextMesh));
-		textObj.text = (string)"wave " + wave_no;
+		textObj.text = "wave " + wave_no;
 	}
 	
 	public virtual void  Main ()

@@ -49,25 +49,21 @@ public class scriptPlayer : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        UnityEngine.KeyCode leftKey = UnityEngine.KeyCode.LeftArrow;
-        bool leftHeld = UnityEngine.Input.GetKey(leftKey);
-        UnityEngine.KeyCode leftKeyReleased = UnityEngine.KeyCode.LeftArrow;
-        bool leftReleased = UnityEngine.Input.GetKeyUp(leftKeyReleased);
-        UnityEngine.KeyCode rightKey = UnityEngine.KeyCode.RightArrow;
-        bool rightHeld = UnityEngine.Input.GetKey(rightKey);
-        UnityEngine.KeyCode rightKeyReleased = UnityEngine.KeyCode.RightArrow;
-        bool rightReleased = UnityEngine.Input.GetKeyUp(rightKeyReleased);
+        bool leftHeld = UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftArrow);
+        bool leftReleased = UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.LeftArrow);
+        bool rightHeld = UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightArrow);
+        bool rightReleased = UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.RightArrow);
         if (leftHeld)
         {
             scriptPlayer.LeftKeyDown = true;
             if (this.Acceleration < this.AccelerationMax)
             {
-                this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * (System.Convert.ToSingle(this.Acceleration) + System.Convert.ToSingle(this.AccelerationModifier)));
+                this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * (this.Acceleration + this.AccelerationModifier));
                 this.Acceleration = this.Acceleration + this.Acceleration;
             }
             else
             {
-                this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(this.AccelerationMax));
+                this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * this.AccelerationMax);
             }
         }
         else
@@ -77,7 +73,7 @@ public class scriptPlayer : UnityEngine.MonoBehaviour
         if (leftReleased)
         {
             scriptPlayer.LeftKeyUp = true;
-            this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(0));
+            this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * 0);
             this.Acceleration = this.AccelerationStart;
         }
         if (rightHeld)
@@ -85,12 +81,12 @@ public class scriptPlayer : UnityEngine.MonoBehaviour
             scriptPlayer.RightKeyDown = true;
             if (this.Acceleration < this.AccelerationMax)
             {
-                this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * (System.Convert.ToSingle(this.Acceleration) + System.Convert.ToSingle(this.AccelerationModifier)));
+                this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * (this.Acceleration + this.AccelerationModifier));
                 this.Acceleration = this.Acceleration + this.Acceleration;
             }
             else
             {
-                this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(this.AccelerationMax));
+                this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * this.AccelerationMax);
             }
         }
         else
@@ -100,25 +96,25 @@ public class scriptPlayer : UnityEngine.MonoBehaviour
         if (rightReleased)
         {
             scriptPlayer.RightKeyUp = true;
-            this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(0));
+            this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * 0);
             this.Acceleration = this.AccelerationStart;
         }
         UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
         if (UnityEngine.Input.GetMouseButton(0))
         {
-            if (UnityEngine.Physics.Raycast(ray, out hit, System.Convert.ToSingle(float.PositiveInfinity)))
+            if (UnityEngine.Physics.Raycast(ray, out hit, float.PositiveInfinity))
             {
                 if (hit.collider.tag == "TouchInputLeft")
                 {
                     scriptPlayer.LeftKeyDown = true;
                     if (this.Acceleration < this.AccelerationMax)
                     {
-                        this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * (System.Convert.ToSingle(this.Acceleration) + System.Convert.ToSingle(this.AccelerationModifier)));
+                        this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * (this.Acceleration + this.AccelerationModifier));
                         this.Acceleration = this.Acceleration + this.Acceleration;
                     }
                     else
                     {
-                        this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(this.AccelerationMax));
+                        this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * this.AccelerationMax);
                     }
                 }
                 else
@@ -129,31 +125,31 @@ public class scriptPlayer : UnityEngine.MonoBehaviour
         }
         if (UnityEngine.Input.GetMouseButtonUp(0))
         {
-            if (UnityEngine.Physics.Raycast(ray, out this.hit, System.Convert.ToSingle(float.PositiveInfinity)))
+            if (UnityEngine.Physics.Raycast(ray, out this.hit, float.PositiveInfinity))
             {
                 if (this.hit.collider.tag == "TouchInputLeft")
                 {
                     scriptPlayer.LeftKeyUp = true;
-                    this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(0));
+                    this.transform.Rotate((UnityEngine.Vector3.down * UnityEngine.Time.deltaTime) * 0);
                     this.Acceleration = this.AccelerationStart;
                 }
             }
         }
         if (UnityEngine.Input.GetMouseButton(0))
         {
-            if (UnityEngine.Physics.Raycast(ray, out hit, System.Convert.ToSingle(float.PositiveInfinity)))
+            if (UnityEngine.Physics.Raycast(ray, out hit, float.PositiveInfinity))
             {
                 if (hit.collider.tag == "TouchInputRight")
                 {
                     scriptPlayer.RightKeyDown = true;
                     if (this.Acceleration < this.AccelerationMax)
                     {
-                        this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * (System.Convert.ToSingle(this.Acceleration) + System.Convert.ToSingle(this.AccelerationModifier)));
+                        this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * (this.Acceleration + this.AccelerationModifier));
                         this.Acceleration = this.Acceleration + this.Acceleration;
                     }
                     else
                     {
-                        this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(this.AccelerationMax));
+                        this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * this.AccelerationMax);
                     }
                 }
                 else
@@ -164,12 +160,12 @@ public class scriptPlayer : UnityEngine.MonoBehaviour
         }
         if (UnityEngine.Input.GetMouseButtonUp(0))
         {
-            if (UnityEngine.Physics.Raycast(ray, out this.hit, System.Convert.ToSingle(float.PositiveInfinity)))
+            if (UnityEngine.Physics.Raycast(ray, out this.hit, float.PositiveInfinity))
             {
                 if (this.hit.collider.tag == "TouchInputRight")
                 {
                     scriptPlayer.RightKeyUp = true;
-                    this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * System.Convert.ToSingle(0));
+                    this.transform.Rotate((UnityEngine.Vector3.up * UnityEngine.Time.deltaTime) * 0);
                     this.Acceleration = this.AccelerationStart;
                 }
             }

@@ -23,8 +23,7 @@ public class scriptScore : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        string scoreText = System.Convert.ToString(scriptScore.ScoreShown);
-        ((UnityEngine.TextMesh)this.GetComponent(typeof(UnityEngine.TextMesh))).text = scoreText;
+        ((UnityEngine.TextMesh)this.GetComponent(typeof(UnityEngine.TextMesh))).text = scriptScore.ScoreShown.ToString();
     }
 
     public virtual void Main()
