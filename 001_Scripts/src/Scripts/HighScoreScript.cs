@@ -52,12 +52,12 @@ public class HighScoreScript : MonoBehaviour {
         // substitute matrix - only scale is altered from standard
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
-		int controlWidth = 350;
-		int controlHeight = 800;
+		int controlWidth = 800;
+		int controlHeight = 350;
 
-		GUI.BeginGroup (new Rect (originalWidth/2 - controlHeight/2,originalHeight/2 - controlWidth/2,controlHeight, controlWidth));
+		GUI.BeginGroup (new Rect (originalWidth/2 - controlWidth/2,originalHeight/2 - controlHeight/2,controlWidth, controlHeight));
 
-		GUI.Label (new Rect(100,50,controlHeight - 100, 100), "Rank \t\t Name \t\t\t\t Score \t\t Wave");
+		GUI.Label (new Rect(100,50,controlWidth - 100, 100), "Rank \t\t Name \t\t\t\t Score \t\t Wave");
 
 		string rank = GetRank (currentScore);
 		GUI.Label (new Rect (100,100,80,50), rank,"LabelSmall");
@@ -85,7 +85,7 @@ public class HighScoreScript : MonoBehaviour {
 		GUI.Label (new Rect (410,100,100,50), currentScore.ToString(),"LabelSmall");
 		GUI.Label (new Rect (550,100,100,50), currentWave.ToString(),"LabelSmall");
 
-		GUI.Label (new Rect(0,175,controlHeight,50), "High Score","LabelBigCenter");
+		GUI.Label (new Rect(0,175,controlWidth,50), "High Score","LabelBigCenter");
 
 		GUI.Label (new Rect (100,250,80,50), "1","LabelSmall");
 		GUI.Label (new Rect (210,250,175,50), highScoreName,"LabelSmall");

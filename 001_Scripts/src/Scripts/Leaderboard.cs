@@ -37,7 +37,7 @@ public class Leaderboard : MonoBehaviour {
 		GUI.BeginGroup (new Rect (originalWidth/2.0f - controlWidth/2.0f,originalHeight/2.0f - controlHeight/2.0f, controlWidth, controlHeight));
 
 		GUI.Label (new Rect (50, 0, controlWidth, 100), "Rank \t\t Name \t\t\t\t Score \t\t Wave");
-		int rank = 75;
+		int rowY = 75;
 		int step = 25;
 		for (int i = currentStartIndex; i < currentStartIndex + 10; i++) {
 			if (PlayerPrefs.HasKey ("HScore" + i)) {
@@ -45,11 +45,11 @@ public class Leaderboard : MonoBehaviour {
 				string name = PlayerPrefs.GetString ("HScoreName" + i);
 				int wave = PlayerPrefs.GetInt ("HWave" + i);
 				int placement = i + 1;
-				GUI.Label (new Rect (50,rank,80, step), placement.ToString(),"LabelSmall2");
-				GUI.Label (new Rect (150,rank,175, step), name,"LabelSmall2");
-				GUI.Label (new Rect (360,rank,100, step), score.ToString(), "LabelSmall2");
-				GUI.Label (new Rect (500,rank,100, step), wave.ToString(), "LabelSmall2");
-				rank += step;
+				GUI.Label (new Rect (50,rowY,80, step), placement.ToString(),"LabelSmall2");
+				GUI.Label (new Rect (150,rowY,175, step), name,"LabelSmall2");
+				GUI.Label (new Rect (360,rowY,100, step), score.ToString(), "LabelSmall2");
+				GUI.Label (new Rect (500,rowY,100, step), wave.ToString(), "LabelSmall2");
+				rowY += step;
 			}
 		}
 
