@@ -240,10 +240,10 @@ public class scriptSpawns : MonoBehaviour
 
 	public virtual void Update()
 	{
-		CurrentTime = Time.deltaTime + CurrentTime;
+		CurrentTime += Time.deltaTime;
 		if (Wave01 && !Wave01Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave01End)
 				{
@@ -292,7 +292,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave02 && !Wave02Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave02End)
 				{
@@ -341,7 +341,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave03 && !Wave03Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave03End)
 				{
@@ -389,7 +389,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave04 && !Wave04Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave04End)
 				{
@@ -437,7 +437,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave05 && !Wave05Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave05End)
 				{
@@ -485,7 +485,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave06 && !Wave06Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave06End)
 				{
@@ -534,7 +534,7 @@ public class scriptSpawns : MonoBehaviour
 		if (WavePickup01 && !WavePickup01Final)
 		{
 			print("BBB");
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!WavePickup01End)
 				{
@@ -583,7 +583,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave07 && !Wave07Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave07End)
 				{
@@ -631,7 +631,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave08 && !Wave08Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave08End)
 				{
@@ -679,7 +679,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave09 && !Wave09Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave09End)
 				{
@@ -727,7 +727,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave10 && !Wave10Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave10End)
 				{
@@ -775,7 +775,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (WavePickup02 && !WavePickup02Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!WavePickup02End)
 				{
@@ -823,7 +823,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave11 && !Wave11Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave11End)
 				{
@@ -872,7 +872,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave11 && !Wave11Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave11End)
 				{
@@ -921,7 +921,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave12 && !Wave12Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave12End)
 				{
@@ -970,7 +970,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave13 && !Wave13Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave13End)
 				{
@@ -1019,7 +1019,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave14 && !Wave14Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave14End)
 				{
@@ -1068,7 +1068,7 @@ public class scriptSpawns : MonoBehaviour
 		}
 		if (Wave15 && !Wave15Final)
 		{
-			if (!(CurrentTime < TimeUntilSpawn))
+			if (CurrentTime >= TimeUntilSpawn)
 			{
 				if (!Wave15End)
 				{
